@@ -1,0 +1,10 @@
+using System;
+
+    /// <summary>
+    /// Thrown when a named key binding cannot be found.
+    /// </summary>
+    public class RebindableNotFoundException : System.Exception
+    {
+        public RebindableNotFoundException() { }
+        public RebindableNotFoundException(string message) : base(message) { }
+    }
