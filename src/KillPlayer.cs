@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class KillPlayer : MonoBehaviour {
+
+	public int playersKilled;
+}
